@@ -485,6 +485,116 @@ namespace ColourChimp
     #endregion
 
 
+    #region RGB to CMYK
+    /// <summary>
+    /// Converter for converting RGB colour to CMYK colour
+    /// </summary>
+    [ValueConversion(typeof(Color), typeof(CMYKColor))]
+    public class RGBToCMYKConverter : IValueConverter
+    {
+        #region IValueConverter Members
+
+        /// <summary>
+        /// Takes the key as 1 - max(R, G, B) / 255 and each of C, M and Y as the share of the
+        /// remaining 1 - key that its channel lacks. Black has a key of 1 and C, M and Y of 0.
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            Color color = (Color)value;
+            double red = color.R / 255.0;
+            double green = color.G / 255.0;
+            double blue = color.B / 255.0;
+            double key = 1 - Math.Max(red, Math.Max(green, blue));
+
+            if (key == 1)
+            {
+                // black, so no division by 1 - key
+                return new CMYKColor(0, 0, 0, 1);
+            }
+
+            return new CMYKColor(
+                (1 - red - key) / (1 - key),
+                (1 - green - key) / (1 - key),
+                (1 - blue - key) / (1 - key),
+                key);
+        }
+
+        /// <summary>
+        /// This converter is one-way only; a two-way binding would hit this exception.
+        /// </summary>
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+
+        #endregion
+    }
+    #endregion
+
+
+    #region RGB to HSV
+    /// <summary>
+    /// Converter for converting RGB colour to HSV colour
+    /// </summary>
+    [ValueConversion(typeof(Color), typeof(HSVColor))]
+    public class RGBToHSVConverter : IValueConverter
+    {
+        #region IValueConverter Members
+
+        /// <summary>
+        /// Value is the largest channel and saturation the spread of the channels against it. Hue
+        /// is 60 degrees a sector, placed by whichever channel is the largest; grays have hue 0.
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            Color color = (Color)value;
+            double red = color.R / 255.0;
+            double green = color.G / 255.0;
+            double blue = color.B / 255.0;
+            double max = Math.Max(red, Math.Max(green, blue));
+            double min = Math.Min(red, Math.Min(green, blue));
+            double delta = max - min;
+
+            double hueDegrees = 0;
+            if (delta > 0)
+            {
+                if (max == red)
+                {
+                    hueDegrees = 60 * ((green - blue) / delta);
+                }
+                else if (max == green)
+                {
+                    hueDegrees = 60 * ((blue - red) / delta + 2);
+                }
+                else
+                {
+                    hueDegrees = 60 * ((red - green) / delta + 4);
+                }
+
+                if (hueDegrees < 0)
+                {
+                    hueDegrees += 360;
+                }
+            }
+
+            double saturation = max > 0 ? delta / max : 0;
+
+            return new HSVColor(hueDegrees / 360, saturation, max);
+        }
+
+        /// <summary>
+        /// This converter is one-way only; a two-way binding would hit this exception.
+        /// </summary>
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+
+        #endregion
+    }
+    #endregion
+
+
 
 
     #endregion
