@@ -137,7 +137,16 @@ namespace ColourChimp
             }
 
             // if made it here, the string is hex - convert to int
-            int read = Convert.ToInt32(value.ToString(), 16);
+            int read;
+            try
+            {
+                read = Convert.ToInt32(value.ToString(), 16);
+            }
+            catch (OverflowException ex)
+            {
+                // nine or more significant digits overflow an int, so are outside the range too
+                return new ValidationResult(false, "Value is outside on 0-255 range");
+            }
 
             // "FF" gives 255 and passes. "100" gives 256 and fails. Leading zeros are accepted, so
             // "00FF" passes.

@@ -102,12 +102,17 @@ namespace ColourChimp
                     byte val = System.Convert.ToByte(value.ToString().ToUpper(), 16);
                     return val;
                 }
-                catch (InvalidCastException ex)
+                catch (FormatException ex)
                 {
                     return (byte)0;
                 }
-                catch (InvalidOperationException ex)
+                catch (OverflowException ex)
                 {
+                    return (byte)0;
+                }
+                catch (ArgumentException ex)
+                {
+                    // empty text, or a minus sign, which base 16 does not take
                     return (byte)0;
                 }
             }
@@ -153,7 +158,7 @@ namespace ColourChimp
             if (value != null && double.TryParse(value.ToString(), out read))
             {
                 // could parse
-                return (double)read / 100.0 * 255.0;
+                return (byte)Math.Round((double)read / 100.0 * 255.0, 0);
             }
             else
             {
