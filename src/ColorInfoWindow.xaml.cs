@@ -97,31 +97,31 @@ namespace ColourChimp
                 // becomes "#1A2B3C".
                 window.rgbhexLabel.Content = "#" + newColor.ToString().Substring(3);
                 window.rgbLabel.Content = string.Format("{0} {1} {2} ", newColor.R, newColor.G, newColor.B);
-                // 0.00392156862745098 is 1/255, mapping a byte to 0..1 rounded to four places.
+                // 1/255 maps a byte to 0..1, rounded to four places.
                 // Example: 128 gives 0.502.
                 window.rgbNormalisedLabel.Content = string.Format("{0} {1} {2}",
-                    Math.Round(0.00392156862745098 * newColor.R, 4),
-                    Math.Round(0.00392156862745098 * newColor.G, 4),
-                    Math.Round(0.00392156862745098 * newColor.B, 4));
-                // 0.39215686274509803 is 100/255, mapping a byte to 0..100 rounded to one place.
+                    Math.Round((1.0 / 255.0) * newColor.R, 4),
+                    Math.Round((1.0 / 255.0) * newColor.G, 4),
+                    Math.Round((1.0 / 255.0) * newColor.B, 4));
+                // 100/255 maps a byte to 0..100, rounded to one place.
                 // Example: 128 gives 50.2.
                 window.rgbPercentLabel.Content = string.Format("{0} {1} {2}",
-                    Math.Round(0.39215686274509803 * newColor.R, 1),
-                    Math.Round(0.39215686274509803 * newColor.G, 1),
-                    Math.Round(0.39215686274509803 * newColor.B, 1));
+                    Math.Round((100.0 / 255.0) * newColor.R, 1),
+                    Math.Round((100.0 / 255.0) * newColor.G, 1),
+                    Math.Round((100.0 / 255.0) * newColor.B, 1));
 
                 window.hexLabel.Content = newColor.ToString();
                 window.argbLabel.Content = string.Format("{0} {1} {2} {3}", newColor.A, newColor.R, newColor.G, newColor.B);
                 window.argbNormalisedLabel.Content = string.Format("{0} {1} {2} {3}",
-                    Math.Round(0.00392156862745098 * newColor.A, 4),
-                    Math.Round(0.00392156862745098 * newColor.R, 4),
-                    Math.Round(0.00392156862745098 * newColor.G, 4),
-                    Math.Round(0.00392156862745098 * newColor.B, 4));
+                    Math.Round((1.0 / 255.0) * newColor.A, 4),
+                    Math.Round((1.0 / 255.0) * newColor.R, 4),
+                    Math.Round((1.0 / 255.0) * newColor.G, 4),
+                    Math.Round((1.0 / 255.0) * newColor.B, 4));
                 window.argbPercentLabel.Content = string.Format("{0} {1} {2} {3}",
-                    Math.Round(0.39215686274509803 * newColor.A, 1),
-                    Math.Round(0.39215686274509803 * newColor.R, 1),
-                    Math.Round(0.39215686274509803 * newColor.G, 1),
-                    Math.Round(0.39215686274509803 * newColor.B, 1));
+                    Math.Round((100.0 / 255.0) * newColor.A, 1),
+                    Math.Round((100.0 / 255.0) * newColor.R, 1),
+                    Math.Round((100.0 / 255.0) * newColor.G, 1),
+                    Math.Round((100.0 / 255.0) * newColor.B, 1));
 
                 RGBToCMYKConverter cmykConverter = new RGBToCMYKConverter();
                 // The "as" casts leave cmykColor or hsvColor null if a converter returns another
