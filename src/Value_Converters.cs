@@ -158,7 +158,7 @@ namespace ColourChimp
             if (value != null && double.TryParse(value.ToString(), out read))
             {
                 // could parse
-                return (byte)Math.Round((double)read / 100.0 * 255.0, 0);
+                return (byte)Math.Round(read / 100.0 * 255.0, 0);
             }
             else
             {
@@ -287,16 +287,16 @@ namespace ColourChimp
                     }
                     else
                     {
-                        return (double)3;
+                        return 3.0;
                     }
                 }
 
 
-                return (double)3;
+                return 3.0;
             }
             catch (Exception ex)
             {
-                return (double)3;
+                return 3.0;
             }
         }
 
@@ -341,7 +341,7 @@ namespace ColourChimp
                 bool sourceProp = bool.Parse(value.ToString());
                 EColorSpace targetProp = (EColorSpace)Enum.Parse(typeof(EColorSpace), parameter.ToString());
                 // When the value is false the result is ARGB, whatever the parameter is.
-                return (EColorSpace)(sourceProp ? targetProp : EColorSpace.ARGB);
+                return sourceProp ? targetProp : EColorSpace.ARGB;
             }
             catch (NullReferenceException ex)
             {
@@ -373,12 +373,12 @@ namespace ColourChimp
             if (value != null && double.TryParse(value.ToString(), out read))
             {
                 // could parse
-                return Math.Round(read /= 100.0, 3);
+                return Math.Round(read / 100.0, 3);
             }
             else
             {
                 // could not parse
-                return (double)0;
+                return 0.0;
             }
         }
 
@@ -388,12 +388,12 @@ namespace ColourChimp
             if (value != null && double.TryParse(value.ToString(), out read))
             {
                 // could parse
-                return Math.Round(read *= 100.0, 3);
+                return Math.Round(read * 100.0, 3);
             }
             else
             {
                 // could not parse
-                return (double)0;
+                return 0.0;
             }
         }
 
@@ -422,7 +422,7 @@ namespace ColourChimp
             else
             {
                 // could not parse
-                return (double)0;
+                return 0.0;
             }
         }
 
@@ -437,7 +437,7 @@ namespace ColourChimp
             else
             {
                 // could not parse
-                return (double)0;
+                return 0.0;
             }
         }
 
@@ -481,7 +481,7 @@ namespace ColourChimp
             else
             {
                 // could not parse
-                return (double)0;
+                return 0.0;
             }
         }
 
