@@ -192,8 +192,8 @@ namespace ColourChimp
                 {
                     // Enum.Parse is case-sensitive and also accepts numeric text such as "0".
                     EGridMode current = (EGridMode)Enum.Parse(typeof(EGridMode), value.ToString());
-                    EGridMode inverse = (EGridMode)Enum.Parse(typeof(EGridMode), parameter.ToString());
-                    return current == inverse;
+                    EGridMode other = (EGridMode)Enum.Parse(typeof(EGridMode), parameter.ToString());
+                    return current == other;
                 }
 
                 return false;
@@ -213,12 +213,12 @@ namespace ColourChimp
                 bool read;
                 if (bool.TryParse(value.ToString(), out read) && parameter != null)
                 {
-                    EGridMode inverse = (EGridMode)Enum.Parse(typeof(EGridMode), parameter.ToString());
+                    EGridMode other = (EGridMode)Enum.Parse(typeof(EGridMode), parameter.ToString());
                     // When the value is false, the result is MaintainSize whatever the parameter
                     // is, so unchecking the FitToArea control switches to MaintainSize.
                     if (read)
                     {
-                        return inverse;
+                        return other;
                     }
                     else
                     {
