@@ -55,8 +55,8 @@ namespace ColourChimp
 
         /// <summary>
         /// Only expands the section for the requested colour space and never collapses the others.
-        /// RGB is already expanded in the markup, so it is not handled here and, like any other
-        /// value, throws.
+        /// RGB is already expanded in the markup and has no EColorSpace value; a value outside
+        /// the enum throws.
         /// </summary>
         public void DisplayInfo(EColorSpace colorSpace)
         {

@@ -10,10 +10,10 @@ namespace ColourChimp
 
 
 
-    #region ColorBackgroundToReadableForegroundConverter
+    #region BackgroundColorToReadableForegroundColorConverter
     /// <summary>
     /// Converter to get a readable foreground colour based on a supplied background colour
-    /// WILL WORK ON OBJECTS WITH .ToString() that WORK WITH ColourConverter.ConvertFromString
+    /// WILL WORK ON OBJECTS WITH .ToString() that WORK WITH ColorConverter.ConvertFromString
     /// </summary>
     [ValueConversion(typeof(Color), typeof(Color))]
     public class BackgroundColorToReadableForegroundColorConverter : IValueConverter
